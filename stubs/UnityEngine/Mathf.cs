@@ -12,26 +12,29 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// One frame of a critically damped spring that eases current toward target over about
-        /// smoothTime seconds, without passing it. velocity carries over from frame to frame.
+        /// One frame (Time.deltaTime) of a critically damped spring, x'' = -w*w*x - 2*w*x' with
+        /// w = 2 / smoothTime, stepped by its exact solution: current eases toward target, settles
+        /// in about smoothTime seconds and stops at target rather than passing it. currentVelocity
+        /// carries the speed from frame to frame.
         /// </summary>
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
         {
-            float deltaTime = Time.deltaTime;
-            float omega = 2f / smoothTime;
-            // exp(-omega * deltaTime), by its series.
-            float x = omega * deltaTime;
-            float decay = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
-            float change = current - target;
-            float temp = (currentVelocity + omega * change) * deltaTime;
-            currentVelocity = (currentVelocity - omega * temp) * decay;
-            float output = target + (change + temp) * decay;
-            if ((target > current) == (output > target))
+            double w = 2.0 / smoothTime;
+            double t = Time.deltaTime;
+            // With x0 the offset from target and v0 the speed, the spring follows
+            // x(t) = (x0 + k t) e^(-w t) and v(t) = (v0 - w k t) e^(-w t), where k = v0 + w x0.
+            double x0 = current - target;
+            double k = currentVelocity + w * x0;
+            double fade = Math.Exp(-w * t);
+            double x = (x0 + k * t) * fade;
+            if (x * x0 <= 0)
             {
+                // Reached or crossed the target this frame: rest on it.
                 currentVelocity = 0;
                 return target;
             }
-            return output;
+            currentVelocity = (float)((currentVelocity - w * k * t) * fade);
+            return target + (float)x;
         }
     }
 
