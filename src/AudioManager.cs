@@ -28,12 +28,12 @@ public class AudioManager : MonoBehaviour
     {
         Scene = SceneManager.GetActiveScene().buildIndex;
 
-        // The menu scene resets both settings to on and saves them, so the saved choice lasts only
-        // until the next return to scene 0.
+        // The menu scene keeps the saved choice, turns both settings on when nothing has been saved
+        // yet, and saves them.
         if(Scene == 0)
         {
-            Music_Switcher = 1;
-            SFX_Switcher = 1;
+            Music_Switcher = PlayerPrefs.GetInt("Music_Switcher", 1);
+            SFX_Switcher = PlayerPrefs.GetInt("SFX_Switcher", 1);
             PlayerPrefs.SetInt("Music_Switcher", Music_Switcher);
             PlayerPrefs.SetInt("SFX_Switcher", SFX_Switcher);
         }
@@ -52,8 +52,10 @@ public class AudioManager : MonoBehaviour
 
     private void Update()
     {      
-        Player_Script = GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerControl>();
-        Enemy_Script = GameObject.FindGameObjectWithTag("Enemy").GetComponent<EnemyRaycastAttack>();
+        // A scene without a Player or Enemy, such as the menu, or once the enemy is gone, leaves that
+        // script null.
+        Player_Script = GameObject.FindGameObjectWithTag("Player")?.GetComponent<PlayerControl>();
+        Enemy_Script = GameObject.FindGameObjectWithTag("Enemy")?.GetComponent<EnemyRaycastAttack>();
     }
 
     void SFXPlayer()

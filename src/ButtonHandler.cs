@@ -30,8 +30,7 @@ public class ButtonHandler : MonoBehaviour
     {
         Scene = SceneManager.GetActiveScene().buildIndex;
         Lvl_No.text = "Level " + Scene;
-        // While Unlock stays true, UnlockNextLevel runs and rewrites the saved value on every
-        // frame.
+        // While Unlock stays true, UnlockNextLevel runs on every frame.
         if(S_Handler.Unlock== true)
         {
             print("aa2");
@@ -81,11 +80,15 @@ public class ButtonHandler : MonoBehaviour
     /// <summary>
     /// For build indexes 1 to 50, this saves index+1 under "UnlockLvl"; for example, level 7 stores
     /// 8. Other indexes, including the menu at 0 and anything above 50, write nothing. The value is
-    /// overwritten, not raised: finishing level 3 after level 7 stores 4.
+    /// only raised: finishing level 3 after level 7 keeps 8.
     /// </summary>
     public void UnlockNextLevel() 
     {
         Scene = SceneManager.GetActiveScene().buildIndex;
+        if (PlayerPrefs.GetInt("UnlockLvl") > Scene + 1)
+        {
+            return;
+        }
 
         // Every branch does the same thing, and at most one can match because Scene is read once
         // above.

@@ -91,8 +91,8 @@ public class Drone : MonoBehaviour
         body.AddForceAtPosition(mTransform.up * (upDampened * .25f + forward * STEER_FORCE + right * STEER_FORCE), mTransform.position + mTransform.TransformDirection(rearRight));
 
         // Prevent spinning 
-        spin = Mathf.Min(MAX_SPIN, spin);
-        // Min caps only positive spin. Equal and opposite forces ahead and behind the center give
+        spin = Mathf.Clamp(spin, -MAX_SPIN, MAX_SPIN);
+        // Spin is capped both ways. Equal and opposite forces ahead and behind the center give
         // yaw with no net sideways push.
         body.AddForceAtPosition(mTransform.right * spin, mTransform.position + mTransform.forward);
         body.AddForceAtPosition(-mTransform.right * spin, mTransform.position - mTransform.forward);

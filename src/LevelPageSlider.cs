@@ -93,13 +93,13 @@ public class LevelPageSlider : MonoBehaviour
 
     public void SlideUp()
     {
+        // A SlideDown still waiting is cancelled, so it cannot lower the panel after this.
+        base.StopAllCoroutines();
         this.PageSlider = 1;
     }
 
     public void SlideDown()
     {
-        // Each call starts its own wait, so a SlideUp made within that second is undone when the
-        // wait ends.
         base.StartCoroutine(this.Wait_Trigger());
     }
 

@@ -44,9 +44,8 @@ public class JobTests
 
     // 1. Sound settings at scene start.
     [Fact]
-    public void MenuTurnsSoundOnAndSavesIt()
+    public void MenuTurnsSoundOnFirstAndThenKeepsTheSavedChoice()
     {
-        PlayerPrefs.SetInt("Music_Switcher", -1);
         Load(0);
         AudioManager audio = Get<AudioManager>("AudioManager");
         Assert.Equal(1, PlayerPrefs.GetInt("Music_Switcher"));
@@ -55,6 +54,16 @@ public class JobTests
         Assert.Equal(1, audio.SFX_Source.volume);
         Assert.Same(audio.Simple_Button, audio.SFX_Source.clip);
         Assert.True(audio.SFX_Source.isPlaying);
+
+        audio.Music_On_Off();
+        audio.SFX_On_Off();
+        Load(1);
+        Load(0);
+        audio = Get<AudioManager>("AudioManager");
+        Assert.Equal(-1, PlayerPrefs.GetInt("Music_Switcher"));
+        Assert.Equal(-1, PlayerPrefs.GetInt("SFX_Switcher"));
+        Assert.False(audio.Music_Source.isPlaying);
+        Assert.Equal(0, audio.SFX_Source.volume);
     }
 
     [Fact]
@@ -134,6 +143,25 @@ public class JobTests
             play();
             Assert.Same(clip, source.clip);
             Assert.True(source.isPlaying);
+        }
+
+        // The scripts are found again each frame: a gone enemy, or the menu, throws nothing.
+        TextWriter standardError = Console.Error;
+        StringWriter log = new StringWriter();
+        Console.SetError(log);
+        try
+        {
+            Program.Find("Enemy").SetActive(false);
+            Host.Frame();
+            Assert.Same(Get<PlayerControl>("Player"), audio.Player_Script);
+            Assert.Null(audio.Enemy_Script);
+            Load(0);
+            Host.Frame();
+            Assert.Equal("", log.ToString());
+        }
+        finally
+        {
+            Console.SetError(standardError);
         }
     }
 
@@ -227,6 +255,12 @@ public class JobTests
             Host.Frame();
             Assert.Equal(level + 1, PlayerPrefs.GetInt("UnlockLvl"));
         }
+
+        // Replaying an earlier level keeps the progress.
+        Load(3);
+        Get<ScoreHandler>("ScoreManager").Unlock = true;
+        Host.Frame();
+        Assert.Equal(51, PlayerPrefs.GetInt("UnlockLvl"));
     }
 
     // 10. Level select locks, for every saved value: 0 leaves every button locked.
@@ -323,12 +357,23 @@ public class JobTests
 
     // 13. Drone.
     [Fact]
-    public void DroneClimbsOnTrigger()
+    public void DroneClimbsOnTriggerAndYawsAlikeBothWays()
     {
         Load(1);
         Input.SetAxis("Trigger", 1);
         Host.Frame(50);
         Assert.True(Program.Find("Drone").transform.position.y > 10);
+
+        Input.SetAxis("Trigger", 0);
+        float[] yaw = new float[2];
+        for (int way = 0; way < 2; way++)
+        {
+            Input.SetAxis("Horizontal2", way == 0 ? 1 : -1);
+            Load(1);
+            Host.Frame(25);
+            yaw[way] = Get<Rigidbody>("Drone").angularVelocity.y;
+        }
+        Assert.Equal(-yaw[0], yaw[1], 0.01);
     }
 
     [Fact]

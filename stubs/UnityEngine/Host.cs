@@ -112,6 +112,11 @@ namespace UnityEngine
             }
         }
 
+        internal static void Stop(MonoBehaviour owner)
+        {
+            coroutines.RemoveAll(c => c.owner == owner);
+        }
+
         /// <summary>
         /// The engine finds the script's methods by name, private ones too. What one throws is
         /// logged, and the frame goes on.

@@ -11,6 +11,11 @@ namespace UnityEngine
             return Math.Min(a, b);
         }
 
+        public static float Clamp(float value, float min, float max)
+        {
+            return Math.Min(Math.Max(value, min), max);
+        }
+
         /// <summary>
         /// One frame (Time.deltaTime) of a critically damped spring, x'' = -w*w*x - 2*w*x' with
         /// w = 2 / smoothTime, stepped by its exact solution: current eases toward target, settles

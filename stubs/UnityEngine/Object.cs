@@ -101,9 +101,14 @@ namespace UnityEngine
         /// </summary>
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            Coroutine coroutine = new Coroutine { routine = routine };
+            Coroutine coroutine = new Coroutine { routine = routine, owner = this };
             Host.Resume(coroutine);
             return coroutine;
+        }
+
+        public void StopAllCoroutines()
+        {
+            Host.Stop(this);
         }
 
         public static void print(object message)
@@ -126,6 +131,7 @@ namespace UnityEngine
     public class Coroutine
     {
         internal IEnumerator routine;
+        internal MonoBehaviour owner;
         internal float wait;
     }
 
