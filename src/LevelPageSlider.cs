@@ -1,4 +1,4 @@
-using System.Runtime.CompilerServices;
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -103,12 +103,11 @@ public class LevelPageSlider : MonoBehaviour
         base.StartCoroutine(this.Wait_Trigger());
     }
 
-    public System.Collections.IEnumerator Wait_Trigger()
+    public IEnumerator Wait_Trigger()
     {
         // Scaled time: with Time.timeScale at 0 the panel never comes down.
         yield return new WaitForSeconds(1f);
         this.PageSlider = 2;
-        yield break;
     }
 
     public int Slider;
