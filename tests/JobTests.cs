@@ -42,7 +42,7 @@ public class JobTests
         return Program.Find(name).transform.position.x;
     }
 
-    // 1. Sound settings at scene start.
+    // Sound settings at scene start.
     [Fact]
     public void MenuTurnsSoundOnFirstAndThenKeepsTheSavedChoice()
     {
@@ -78,7 +78,7 @@ public class JobTests
         Assert.False(audio.Music_Source.isPlaying);
     }
 
-    // 2. Music on/off.
+    // Music on/off.
     [Fact]
     public void MusicSwitchFlipsPlaysAndSaves()
     {
@@ -92,7 +92,7 @@ public class JobTests
         Assert.Equal(1, PlayerPrefs.GetInt("Music_Switcher"));
     }
 
-    // 3. Sound effects on/off.
+    // Sound effects on/off.
     [Fact]
     public void SfxSwitchFlipsSavesAndSetsVolume()
     {
@@ -108,7 +108,7 @@ public class JobTests
         Assert.True(audio.SFX_Source.isPlaying);
     }
 
-    // 4. Button sounds.
+    // Button sounds.
     [Fact]
     public void ButtonSoundsPlayTheirClip()
     {
@@ -122,7 +122,7 @@ public class JobTests
         Assert.Same(audio.Simple_Button, audio.SFX_Source.clip);
     }
 
-    // 5. Player and enemy sounds.
+    // Player and enemy sounds.
     [Fact]
     public void CharacterSoundsPlayTheirClips()
     {
@@ -178,7 +178,7 @@ public class JobTests
         Assert.False(audio.Enemy_Audio.isPlaying);
     }
 
-    // 6. Level label.
+    // Level label.
     [Fact]
     public void LevelShowsItsNumber()
     {
@@ -186,7 +186,7 @@ public class JobTests
         Assert.Equal("Level 7", Get<Text>("LevelText").text);
     }
 
-    // 7. Pause and resume.
+    // Pause and resume.
     [Fact]
     public void PauseStopsTimeAndShowsTheMenu()
     {
@@ -214,7 +214,7 @@ public class JobTests
         Assert.Equal(2, PlayerPrefs.GetInt("UnlockLvl"));
     }
 
-    // 8. Leave a level.
+    // Leave a level.
     [Fact]
     public void NextRetryAndMainMenuLoadAtTheNextFrame()
     {
@@ -244,7 +244,7 @@ public class JobTests
         }
     }
 
-    // 9. Save progress, at every level.
+    // Save progress, at every level.
     [Fact]
     public void WinningLevelNSavesNPlusOne()
     {
@@ -263,7 +263,7 @@ public class JobTests
         Assert.Equal(51, PlayerPrefs.GetInt("UnlockLvl"));
     }
 
-    // 10. Level select locks, for every saved value: 0 leaves every button locked.
+    // Level select locks, for every saved value: 0 leaves every button locked.
     [Fact]
     public void LevelSelectUnlocksButtonsUpToTheSavedLevel()
     {
@@ -278,7 +278,7 @@ public class JobTests
         }
     }
 
-    // 11. Level pages.
+    // Level pages.
     [Fact]
     public void PagesSlideAndThePanelRisesAndFalls()
     {
@@ -333,7 +333,7 @@ public class JobTests
         Assert.Equal(10, Program.Find("Panel").transform.position.y, 0.01);
     }
 
-    // 12. Camera.
+    // Camera.
     [Fact]
     public void CameraFollowsAboveThePlayerAndShakesOnHits()
     {
@@ -355,7 +355,7 @@ public class JobTests
         Assert.True(cam.ShakerTimer < 0);
     }
 
-    // 13. Drone.
+    // Drone.
     [Fact]
     public void DroneClimbsOnTriggerAndYawsAlikeBothWays()
     {
